@@ -44,6 +44,7 @@ public class ChargeBossUnit : BaseBossUnit {
 
     private void Charge()
     {
+        if (isCharge) return;
         SoundManager.instance.PlayAt(transform.position, chargeSound);
         // Raising the sorting order draws the charging boss above other sprites.
         animationController.GetComponent<MeshRenderer>().sortingOrder = 2;

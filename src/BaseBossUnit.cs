@@ -1,0 +1,2 @@
+public abstract class BaseBossUnit : BaseUnit {
+}
