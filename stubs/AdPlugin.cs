@@ -1,4 +1,4 @@
-// Stand-in for the game's Android ad plugin: an ad loads 1.2 s after it is asked for.
+// Stand-in for the game's Android ad plugin.
 using System;
 using UnityEngine;
 

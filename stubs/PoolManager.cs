@@ -1,4 +1,4 @@
-// Stand-in for the PoolManager asset, which no registry serves.
+// Stand-in for the PoolManager asset.
 using System.Collections;
 using System.Collections.Generic;
 using UnityEngine;
@@ -7,11 +7,14 @@ namespace PathologicalGames {
     public static class PoolManager { public static Dictionary<string, SpawnPool> Pools = new Dictionary<string, SpawnPool>(); }
 
     public class SpawnPool : MonoBehaviour {
+        List<Transform> kept = new List<Transform>();
         void Awake() { PoolManager.Pools[name] = this; }
 
         public Transform Spawn(string prefabName, Vector3 position, Quaternion rotation)
         {
-            Transform fx = new GameObject(prefabName).transform;
+            Transform fx = kept.Find(t => t.gameObject.name == prefabName) ?? new GameObject(prefabName).transform;
+            kept.Remove(fx);
+            fx.gameObject.SetActive(true);
             fx.position = position;
             fx.rotation = rotation;
             return fx;
@@ -23,6 +26,7 @@ namespace PathologicalGames {
         {
             yield return new WaitForSeconds(seconds);
             fx.gameObject.SetActive(false);
+            kept.Add(fx);
         }
     }
 }

@@ -1,4 +1,4 @@
-// Stand-in for the Unity engine: what the game calls. Engine.Frame() plays a frame.
+// Stand-in for the Unity engine; Engine.Frame() plays a frame.
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -35,7 +35,7 @@ namespace UnityEngine {
             Time.time += Time.deltaTime;
             foreach (GameObject o in objects.ToArray())
                 foreach (Component c in o.components.ToArray())
-                    if (o.activeSelf && c is MonoBehaviour) Call(c, "Update");
+                    if (o.activeSelf) Call(c, "Update");
             foreach (IEnumerator c in started)
             {
                 WaitForSeconds wait = c.Current as WaitForSeconds;

@@ -58,18 +58,17 @@ public class JobTests {
     [Fact]
     public void TraBuff()
     {
-        PoFaDunCtrl shield = scene.shield;
         scene.boss.GetBuffMgr().AddBuff(new BuffIce { buffType = BuffTemplate.BuffType.TRA, duration = 2f });
         Play(90);
         Assert.InRange(BossY(), -1.6f, -1.5f);
-        Assert.False(shield.colliderObj.activeSelf || shield.particleObj.activeSelf);
+        Assert.False(scene.shield.colliderObj.activeSelf || scene.shield.particleObj.activeSelf);
         Play(200);
-        Assert.True(shield.colliderObj.activeSelf && shield.particleObj.activeSelf);
+        Assert.True(scene.shield.colliderObj.activeSelf && scene.shield.particleObj.activeSelf);
         float y = BossY();
         Play(1);
         Assert.Equal(y - 0.1f, BossY(), 0.001);
         Assert.Equal(2, scene.boss.animationController.GetComponent<MeshRenderer>().sortingOrder);
-        shield.owner = null;
+        scene.shield.owner = null;
         Play(1);
         Assert.Contains("not config correctly", output.ToString());
     }
