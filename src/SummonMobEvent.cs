@@ -24,10 +24,8 @@ public class SummonMobEvent : AbilityEvent {
         Transform fx = PathologicalGames.PoolManager.Pools["sfxPool"].Spawn(effectName, unit.transform.position, unit.transform.rotation);
         // Parenting makes the effect follow the summoned unit.
         fx.parent = unit.transform;
-        // The unit hands the effect back 0.1 seconds before the pool's own despawn, so a unit that
-        // dies first still returns it.
-        unit.ReturnEffectToPool(fx, effectMaxTimeToAlive - 0.1f);
-        PathologicalGames.PoolManager.Pools["sfxPool"].Despawn(fx, effectMaxTimeToAlive);
+        // Only the unit hands the effect back, so a unit that dies first still returns it.
+        unit.ReturnEffectToPool(fx, effectMaxTimeToAlive);
     }
     
 }
