@@ -26,12 +26,12 @@ public class AdTestSuite : MonoBehaviour {
     /// <summary>
     /// Frame count; Update polls only when it is a multiple of 50.
     /// </summary>
-    private int i;
+    private int frameCount;
 
     void Update()
     {
-        i++;
-        if (i % 50 != 0)
+        frameCount++;
+        if (frameCount % 50 != 0)
             return;
         if (AndroidCall.IsInterstitialLoaded())
         {
